@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PritaVan.GUI.Forms;
-using Common;
+using static PritaVan.Common;
 using PritaVan;
 using PritaVan.GUI.Panel;
 using PritaVan.GUI.PanelField;
@@ -124,7 +124,7 @@ namespace PritaVan
 
         private void btnMessagesSaveAs_Click(object sender, EventArgs e)
         {
-            FRM_PresetGroupName miniForm = new FRM_PresetGroupName(_mediator, string.Format(Common.TITLE_SaveAsPreset, _mediator.WorkingPresetType.ToString()), "");
+            FRM_PresetGroupName miniForm = new FRM_PresetGroupName(_mediator, string.Format(Common.TITLE_SaveAsPreset, PresetType.Message.ToString()), "");
 
             Form blackForm = new FRM_Modal_BG(_mediator, miniForm);
             DialogResult result = blackForm.ShowDialog();
@@ -138,7 +138,7 @@ namespace PritaVan
 
         private void btnUsersSaveAs_Click(object sender, EventArgs e)
         {
-            FRM_PresetGroupName miniForm = new FRM_PresetGroupName(_mediator, string.Format(Common.TITLE_SaveAsPreset, _mediator.WorkingPresetType.ToString()), "");
+            FRM_PresetGroupName miniForm = new FRM_PresetGroupName(_mediator, string.Format(Common.TITLE_SaveAsPreset, PresetType.User.ToString()), "");
 
             Form blackForm = new FRM_Modal_BG(_mediator, miniForm);
             DialogResult result = blackForm.ShowDialog();

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using PritaVan.GUI.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PritaVan.Tests
+{
+    /// <summary>
+    /// Runs the program's main window on one UI thread for all the tests, with the preset files
+    /// and the stand-in unit's file in a folder of their own, and works it as a user would.
+    /// </summary>
+    public static class Gui
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "PritaVanTests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string UnitFile = Path.Combine(Folder, "unit.txt");
+        public static FRM_UDI_Manager Window { get; private set; }
+
+        static Gui()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+            Environment.SetEnvironmentVariable("UDI_UNIT", UnitFile);
+            // The UI thread touches no static field of this class, which is still being made.
+            ManualResetEvent shown = new ManualResetEvent(false);
+            FRM_UDI_Manager window = null;
+            Thread thread = new Thread(() =>
+            {
+                window = new FRM_UDI_Manager();
+                window.Shown += (s, e) => shown.Set();
+                Application.Run(window);
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            shown.WaitOne();
+            Window = window;
+        }
+
+        public static Mediator Mediator
+        {
+            get { return Mediator.getInstance(null); }
+        }
+
+        public static UserControl Current
+        {
+            get { return Ui(() => (UserControl)Window.Controls[0]); }
+        }
+
+        public static T Ui<T>(Func<T> f)
+        {
+            return (T)Window.Invoke(f);
+        }
+
+        public static void Ui(Action a)
+        {
+            Window.Invoke(a);
+        }
+
+        /// <summary>
+        /// Starts an action that opens a dialog, without waiting for it to end.
+        /// </summary>
+        public static void Post(Action a)
+        {
+            Window.BeginInvoke(a);
+        }
+
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!Ui(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        public static T Find<T>(Control root, string nameOrText) where T : Control
+        {
+            return Ui(() => All(root).OfType<T>().First(c => c.Name == nameOrText || c.Text == nameOrText));
+        }
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToList();
+        }
+
+        public static void Click(Control root, string nameOrText)
+        {
+            Ui(() => Find<Button>(root, nameOrText).PerformClick());
+        }
+
+        public static T Dialog<T>() where T : Form
+        {
+            T dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return dialog;
+        }
+
+        public static string MessageOf(FRM_MsgBox box)
+        {
+            return Find<Label>(box, "lblContent").Text;
+        }
+
+        public static void Answer(Form dialog, DialogResult result)
+        {
+            Ui(() => dialog.DialogResult = result);
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog));
+        }
+
+        /// <summary>
+        /// Answers the name dialog that the action opens; the action's own step then goes on.
+        /// </summary>
+        public static void EnterName(Action openDialog, string name)
+        {
+            Post(openDialog);
+            FRM_PresetGroupName dialog = Dialog<FRM_PresetGroupName>();
+            Ui(() => Find<TextBox>(dialog, "txtName").Text = name);
+            Click(dialog, "OK");
+        }
+
+        /// <summary>
+        /// Plugs in a unit with these details and lists, and waits until Mediator has read it.
+        /// </summary>
+        public static void Plug(string serial, string boot = "", string software = "UDI28-WON8-1.0")
+        {
+            string temp = UnitFile + ".new";
+            File.WriteAllLines(temp, new[] { "serial=" + serial, "software=" + software, "boot=" + boot, "table=1",
+                "user=DANA", "user=ELI", "user=ALL", "user=BOAT", "message=LOW AIR", "message=ALL DIVERS", "message=EMERGENCY" });
+            File.Move(temp, UnitFile);
+            WaitFor(() => Mediator.UdiConnectionStatus == ConnectionStatus.Connected && Mediator.CurrentUdiSerialNumber == serial);
+        }
+
+        /// <summary>
+        /// Goes to the main screen and unplugs the unit, so that each test starts alike.
+        /// </summary>
+        public static void Reset()
+        {
+            Ui(() => Mediator.SetScreen(PritaVan.Screen.Main, PresetType.none, null));
+            File.Delete(UnitFile);
+            WaitFor(() => Mediator.UdiConnectionStatus == ConnectionStatus.Disconnected);
+        }
+    }
+}
