@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PritaVan.GUI.Forms;
@@ -42,7 +43,7 @@ namespace PritaVan.Tests
             Window = window;
         }
 
-        public static Mediator Mediator
+        public static Mediator TheMediator
         {
             get { return Mediator.getInstance(null); }
         }
@@ -95,6 +96,14 @@ namespace PritaVan.Tests
             Ui(() => Find<Button>(root, nameOrText).PerformClick());
         }
 
+        /// <summary>
+        /// Raises a control's event as a user's mouse would, through its protected On method.
+        /// </summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            Ui(() => typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e }));
+        }
+
         public static T Dialog<T>() where T : Form
         {
             T dialog = null;
@@ -109,8 +118,10 @@ namespace PritaVan.Tests
 
         public static void Answer(Form dialog, DialogResult result)
         {
+            // The dialog is over once its backdrop, its owner, is closed too.
+            Form backdrop = Ui(() => dialog.Owner);
             Ui(() => dialog.DialogResult = result);
-            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog));
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f == dialog || f == backdrop));
         }
 
         /// <summary>
@@ -133,7 +144,7 @@ namespace PritaVan.Tests
             File.WriteAllLines(temp, new[] { "serial=" + serial, "software=" + software, "boot=" + boot, "table=1",
                 "user=DANA", "user=ELI", "user=ALL", "user=BOAT", "message=LOW AIR", "message=ALL DIVERS", "message=EMERGENCY" });
             File.Move(temp, UnitFile);
-            WaitFor(() => Mediator.UdiConnectionStatus == ConnectionStatus.Connected && Mediator.CurrentUdiSerialNumber == serial);
+            WaitFor(() => TheMediator.UdiConnectionStatus == ConnectionStatus.Connected && TheMediator.CurrentUdiSerialNumber == serial);
         }
 
         /// <summary>
@@ -141,9 +152,9 @@ namespace PritaVan.Tests
         /// </summary>
         public static void Reset()
         {
-            Ui(() => Mediator.SetScreen(PritaVan.Screen.Main, PresetType.none, null));
+            Ui(() => TheMediator.SetScreen(PritaVan.Screen.Main, PresetType.none, null));
             File.Delete(UnitFile);
-            WaitFor(() => Mediator.UdiConnectionStatus == ConnectionStatus.Disconnected);
+            WaitFor(() => TheMediator.UdiConnectionStatus == ConnectionStatus.Disconnected);
         }
     }
 }
