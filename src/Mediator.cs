@@ -321,6 +321,7 @@ namespace PritaVan
             {
                 UserControl popedScreen = _currentScreenControl;
                 _currentScreenControl = _screenBackStack.Pop();
+                // The state follows the screen that comes back into view.
                 _screenState = (_currentScreenControl is UC_EditPreset) ? Screen.EditPreset : (_currentScreenControl is UC_ChoosePreset) ? Screen.ChoosePreset : Screen.UpdateUdi;
                 // The popped screen is disposed only after it is no longer current.
                 popedScreen.Dispose();

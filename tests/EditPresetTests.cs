@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PritaVan.GUI.Forms;
-using PritaVan.GUI.PanelField;
 using Xunit;
 using static PritaVan.Tests.Gui;
 
@@ -17,10 +15,9 @@ namespace PritaVan.Tests
         /// </summary>
         private static void OpenUsersGroup(string name, params string[] items)
         {
-            string value = string.Concat(items.Select(i => i.PadRight(Common.UserMaxStringLength)));
-            UdiPresetsManager.getInstance().createPreset(PresetType.User, new UdiPreset(name, value, DateTime.Now));
+            StoreUsers(name, items);
             Click(Current, "Users");
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == name)), "OnClick", EventArgs.Empty);
+            ClickGroup(name);
             WaitFor(() => Current is UC_EditPreset);
         }
 
@@ -67,7 +64,7 @@ namespace PritaVan.Tests
 
             Click(Current, "Save");
             Assert.IsType<UC_PresetManagment>(Current);
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == "Edited")), "OnClick", EventArgs.Empty);
+            ClickGroup("Edited");
             Assert.Equal(new[] { "B", "C" }, Texts());
             Assert.Equal("2.", Find<Label>(Rows()[1], "2.").Text);
         }
@@ -90,9 +87,7 @@ namespace PritaVan.Tests
             Reset();
             OpenUsersGroup("Full", Enumerable.Repeat("X", Common.UserMaxNumberOfPresets).ToArray());
             Post(() => Click(Current, "Add item"));
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.MSG_MaxNumberOfItemsExceeded, MessageOf(box));
-            Answer(box, DialogResult.OK);
+            ExpectMessage(Common.MSG_MaxNumberOfItemsExceeded, DialogResult.OK);
             Assert.Equal(Common.UserMaxNumberOfPresets, Rows().Count);
         }
 
@@ -104,12 +99,10 @@ namespace PritaVan.Tests
             Click(Current, "Back");
             Assert.IsType<UC_PresetManagment>(Current);
 
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == "Leave")), "OnClick", EventArgs.Empty);
+            ClickGroup("Leave");
             Click(Current, "Add item");
             Post(() => Click(Current, "Home"));
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.MSG_LeaveAndDiscartChanges, MessageOf(box));
-            Answer(box, DialogResult.Cancel);
+            ExpectMessage(Common.MSG_LeaveAndDiscartChanges, DialogResult.Cancel);
             Assert.IsType<UC_EditPreset>(Current);
         }
 
@@ -123,13 +116,11 @@ namespace PritaVan.Tests
             Dictionary<string, UdiPreset> users = UdiPresetsManager.getInstance().Users;
             Assert.Equal(users["Source"].value, users["Copy"].value);
 
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == "Source")), "OnClick", EventArgs.Empty);
+            ClickGroup("Source");
             Click(Current, "Add item");
             Ui(() => Rows().Last().Text = "S2");
             EnterName(() => Click(Current, "Rename..."), "Copy");
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.MSG_OverrideExistingPreset, MessageOf(box));
-            Answer(box, DialogResult.OK);
+            ExpectMessage(Common.MSG_OverrideExistingPreset, DialogResult.OK);
             WaitFor(() => Current is UC_PresetManagment);
             Assert.False(users.ContainsKey("Source"));
             Assert.Equal(new[] { "S1", "S2" }, users["Copy"].GetItems(PresetType.User).Select(i => i.Trim()));

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PritaVan.GUI.Forms;
+using PritaVan.GUI.PanelField;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -116,6 +117,16 @@ namespace PritaVan.Tests
             return Find<Label>(box, "lblContent").Text;
         }
 
+        /// <summary>
+        /// Waits for the message box, checks its message and answers it.
+        /// </summary>
+        public static void ExpectMessage(string message, DialogResult answer)
+        {
+            FRM_MsgBox box = Dialog<FRM_MsgBox>();
+            Assert.Equal(message, MessageOf(box));
+            Answer(box, answer);
+        }
+
         public static void Answer(Form dialog, DialogResult result)
         {
             // The dialog is over once its backdrop, its owner, is closed too.
@@ -133,6 +144,20 @@ namespace PritaVan.Tests
             FRM_PresetGroupName dialog = Dialog<FRM_PresetGroupName>();
             Ui(() => Find<TextBox>(dialog, "txtName").Text = name);
             Click(dialog, "OK");
+        }
+
+        public static void StoreUsers(string name, params string[] items)
+        {
+            string value = string.Concat(items.Select(i => i.PadRight(Common.UserMaxStringLength)));
+            UdiPresetsManager.getInstance().createPreset(PresetType.User, new UdiPreset(name, value, DateTime.Now));
+        }
+
+        /// <summary>
+        /// Clicks the listed group of this name, which opens it.
+        /// </summary>
+        public static void ClickGroup(string name)
+        {
+            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == name)), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>

@@ -65,9 +65,7 @@ namespace PritaVan.Tests
 
             UdiPresetsManager.getInstance().createPreset(PresetType.User, new UdiPreset("Taken", "", DateTime.Now));
             EnterName(() => Click(Current, "New group"), "Taken");
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.VALIDATE_PresetExists, MessageOf(box));
-            Answer(box, DialogResult.OK);
+            ExpectMessage(Common.VALIDATE_PresetExists, DialogResult.OK);
             Assert.IsType<UC_PresetManagment>(Current);
         }
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using PritaVan.GUI.Forms;
 using Xunit;
 using static PritaVan.Tests.Gui;
 
@@ -41,9 +40,7 @@ namespace PritaVan.Tests
         {
             Reset();
             Plug("XY99-000001");
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.MSG_DeviceTypeNotSupported, MessageOf(box));
-            Answer(box, DialogResult.OK);
+            ExpectMessage(Common.MSG_DeviceTypeNotSupported, DialogResult.OK);
             Assert.Equal(Common.TITLE_NoUDI, Find<Label>(Current, "lblTitle").Text);
             Assert.False(Find<Button>(Current, "Update UDI").Enabled);
         }

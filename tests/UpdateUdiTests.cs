@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PritaVan.GUI.Forms;
 using PritaVan.GUI.PanelField;
 using Xunit;
 using static PritaVan.Tests.Gui;
@@ -19,14 +18,8 @@ namespace PritaVan.Tests
         private static void ChooseGroup(string name)
         {
             WaitFor(() => Current is UC_ChoosePreset);
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == name)), "OnClick", EventArgs.Empty);
+            ClickGroup(name);
             Assert.IsType<UC_ConfirmUpdate>(Current);
-        }
-
-        private static void StoreUsers(string name, params string[] items)
-        {
-            string value = string.Concat(items.Select(i => i.PadRight(Common.UserMaxStringLength)));
-            UdiPresetsManager.getInstance().createPreset(PresetType.User, new UdiPreset(name, value, DateTime.Now));
         }
 
         [Fact]
@@ -79,9 +72,7 @@ namespace PritaVan.Tests
             ChooseGroup("Any message");
             Click(Current, "Back");
             File.Delete(UnitFile);
-            FRM_MsgBox box = Dialog<FRM_MsgBox>();
-            Assert.Equal(Common.MSG_UdiDisconnected, MessageOf(box));
-            Answer(box, DialogResult.OK);
+            ExpectMessage(Common.MSG_UdiDisconnected, DialogResult.OK);
             Assert.IsType<UC_Main>(Current);
         }
 
@@ -92,7 +83,7 @@ namespace PritaVan.Tests
             StoreUsers("Edit and send", "OLD");
             Plug("ON28-000104");
             Click(Current, "Users");
-            Raise(Ui(() => All(Current).OfType<PresetGroupPanelField>().First(g => g.Preset.name == "Edit and send")), "OnClick", EventArgs.Empty);
+            ClickGroup("Edit and send");
             Click(Current, "Add item");
             Ui(() => Find<PresetItemLayout>(Current, "presetItemLayout").Controls.Cast<PresetItemPanelField>().Last().Text = "NEW");
             Click(Current, "Update UDI");
