@@ -73,7 +73,8 @@ namespace PritaVan
 
         private void UdiTextFlowLayoutPanel_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Move;
+            // Only an item of this list can be dropped here; other programs' data is refused.
+            e.Effect = e.Data.GetDataPresent(typeof(PresetItemPanelField)) ? DragDropEffects.Move : DragDropEffects.None;
         }
         #endregion        
         

@@ -51,8 +51,15 @@ namespace PritaVan.Tests
             PresetItemLayout layout = Find<PresetItemLayout>(Current, "presetItemLayout");
             PresetItemPanelField dragged = Rows()[3];
             Point drop = Ui(() => layout.PointToScreen(new Point(Rows()[0].Left + 5, Rows()[0].Top + 5)));
-            Raise(layout, "OnDragDrop", new DragEventArgs(new DataObject(dragged), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+            DragEventArgs rowDrag = new DragEventArgs(new DataObject(dragged), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.None);
+            Raise(layout, "OnDragEnter", rowDrag);
+            Assert.Equal(DragDropEffects.Move, rowDrag.Effect);
+            Raise(layout, "OnDragDrop", rowDrag);
             Assert.Equal(new[] { "B", "D", "A", "C" }, Texts());
+            // Text dragged in from another program is refused before it can be dropped.
+            DragEventArgs textDrag = new DragEventArgs(new DataObject("text"), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.None);
+            Raise(layout, "OnDragEnter", textDrag);
+            Assert.Equal(DragDropEffects.None, textDrag.Effect);
 
             Click(Rows()[2], "Delete");
             Click(Current, "Add item");
