@@ -767,11 +767,11 @@ namespace PritaVan
 
         private void OnUdiDisconnection()
         {
-            // The serial number becomes empty, not null. The preset setters ignore null, so the
-            // lists loaded last stay stored.
+            // The serial number becomes empty, not null. The lists loaded from the unit are dropped
+            // through the fields, because the preset setters ignore null.
             CurrentUdiSerialNumber = "";
-            CurrentUdiLoadedMessagesPreset = null;
-            CurrentUdiLoadedUsersPreset = null;
+            _currentUdiLoadedMessagesPreset = null;
+            _currentUdiLoadedUsersPreset = null;
             AvilableFirmware = null;
 
             if (_currentScreenControl != null)
@@ -866,8 +866,8 @@ namespace PritaVan
             // comparison.
             foreach( FileInfo file in directoryInfo.GetFiles("*.udi"))
             {
-                // A file name shorter than the ID makes Substring throw, which ends the search.
-                string s = file.Name.Substring(0, productionID.Length);
+                // A file name shorter than the ID is compared whole, so it never matches.
+                string s = file.Name.Substring(0, Math.Min(file.Name.Length, productionID.Length));
                 if(s == productionID)
                 {
                     AvilableFirmware = file;

@@ -66,6 +66,8 @@ namespace PritaVan
             int targetIndex = this.Controls.GetChildIndex(target, false);
             this.Controls.SetChildIndex(source, targetIndex);
 
+            // The colours are reset below, so the next drag starts with no row highlighted.
+            _lastDragedOver = null;
             UpdateControlsNumbersAndColors();
 
             Invalidate();
@@ -118,6 +120,7 @@ namespace PritaVan
         public void removeItem(PresetItemPanelField item)
         {
             Controls.Remove(item);
+            item.Dispose();
         }
 
         public void duplicateItem(PresetItemPanelField item)

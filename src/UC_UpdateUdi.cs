@@ -134,6 +134,8 @@ namespace PritaVan
             {
                 _mediator.SaveCurrentLoadedUdiPreset(PresetType.Message, miniForm.PresetName);
             }
+            blackForm.Dispose();
+            miniForm.Dispose();
         }
 
         private void btnUsersSaveAs_Click(object sender, EventArgs e)
@@ -148,6 +150,8 @@ namespace PritaVan
             {
                 _mediator.SaveCurrentLoadedUdiPreset(PresetType.User, miniForm.PresetName);
             }
+            blackForm.Dispose();
+            miniForm.Dispose();
         }
 
         private void btnUpdateUsers_Click(object sender, System.EventArgs e)
@@ -252,6 +256,8 @@ namespace PritaVan
             {
                 _mediator.SetScreen(Screen.Main, PresetType.none, null);
             }
+            blackForm.Dispose();
+            miniForm.Dispose();
         }
 
         public void NetTableSelect_set()
