@@ -539,7 +539,7 @@ namespace PritaVan
             msgBox.Cancelable = false;
             msgBox.OkButtonText = "OK";
             Form modalBG = new FRM_Modal_BG(this, msgBox);
-            DialogResult r = modalBG.ShowDialog();
+            modalBG.ShowDialog();
         }
 
         internal void DeletePresetGroup(UdiPreset preset)
@@ -654,12 +654,11 @@ namespace PritaVan
 
         public void UpdatePresetToUDI(UdiPreset preset)
         {
-            BackgroundWorker _backgroundWorker_ConnectionCheck = _mainWindow.BackgroundWorker_ConnectionCheck;
             _presetToSend = preset;
             // The worker is cancelled to free the channel. The stored step runs later from
             // ResumeCommunication.
             _actionOnCommChannelReady = UpdatePresetToUDIStepTwo;
-            _backgroundWorker_ConnectionCheck.CancelAsync();
+            _mainWindow.BackgroundWorker_ConnectionCheck.CancelAsync();
         }
 
         public void UpdateTableIndexToUDI()
@@ -691,9 +690,8 @@ namespace PritaVan
 
         private void OnUdiConnection()
         {
-            BackgroundWorker _backgroundWorker_ConnectionCheck = _mainWindow.BackgroundWorker_ConnectionCheck;
             _actionOnCommChannelReady = OnUdiConnectionStepTwo;
-            _backgroundWorker_ConnectionCheck.CancelAsync();
+            _mainWindow.BackgroundWorker_ConnectionCheck.CancelAsync();
         }
 
         private void OnUdiConnectionStepTwo()
@@ -819,11 +817,10 @@ namespace PritaVan
 
         public void ResumeCommunication()
         {
-            BackgroundWorker _backgroundWorker_ConnectionCheck = _mainWindow.BackgroundWorker_ConnectionCheck;
             // This throws if no step has been stored yet. The worker restarts only after the step
             // returns, so the step has the channel to itself.
             _actionOnCommChannelReady.Invoke();
-            _backgroundWorker_ConnectionCheck.RunWorkerAsync();
+            _mainWindow.BackgroundWorker_ConnectionCheck.RunWorkerAsync();
         }
 
 
@@ -878,10 +875,9 @@ namespace PritaVan
 
         public void UpdateFirmware(ProgressBar firmwareProgress)
         {
-            BackgroundWorker _backgroundWorker_ConnectionCheck = _mainWindow.BackgroundWorker_ConnectionCheck;
             _firmwareProgressBar = firmwareProgress;
             _actionOnCommChannelReady = UpdateFirmwareStepTwo;
-            _backgroundWorker_ConnectionCheck.CancelAsync();
+            _mainWindow.BackgroundWorker_ConnectionCheck.CancelAsync();
         }
         private void UpdateFirmwareStepTwo()
         {
