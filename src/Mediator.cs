@@ -372,8 +372,8 @@ namespace PritaVan
             foreach (KeyValuePair<DateTime, UdiPreset> groupItem in sortedList.Reverse())
             {
                 // The last argument is true only on the preset management screen.
-                PresetGroupPanelField personControl = new PresetGroupPanelField(groupItem.Value, this, (_screenState == Screen.PresetManagment));
-                panel.Controls.Add(personControl);
+                PresetGroupPanelField groupField = new PresetGroupPanelField(groupItem.Value, this, (_screenState == Screen.PresetManagment));
+                panel.Controls.Add(groupField);
             }
         }
 
@@ -397,9 +397,9 @@ namespace PritaVan
 
             foreach (string item in ItemsString)
             {
-                PresetItemPanelField personControl = new PresetItemPanelField(this);
-                personControl.Text = item.Trim();
-                panel.Controls.Add(personControl);
+                PresetItemPanelField itemField = new PresetItemPanelField(this);
+                itemField.Text = item.Trim();
+                panel.Controls.Add(itemField);
             }
             // Only a load after the initial one marks the screen as changed.
             CurrentScreenChanged = (isInitLoad == false);
@@ -424,8 +424,8 @@ namespace PritaVan
             for (int i = 0; i < ItemsString.Length; i++)
             {
                 // Items are numbered from 1 in the review list.
-                MiniPresetItemPanelField personControl = new MiniPresetItemPanelField(ItemsString[i].Trim(), i + 1);
-                panel.Controls.Add(personControl);
+                MiniPresetItemPanelField itemField = new MiniPresetItemPanelField(ItemsString[i].Trim(), i + 1);
+                panel.Controls.Add(itemField);
             }
         }
 

@@ -27,8 +27,8 @@ namespace PritaVan
 
 
 
-        #region drag&drop FlowLayoutPanel management
-        private void UdiTextFlowLayoutPanel_DragOver(object sender, DragEventArgs e)
+        #region drag&drop management
+        private void PresetItemLayout_DragOver(object sender, DragEventArgs e)
         {
             // Drag coordinates are in screen space and must be mapped to this panel before
             // hit-testing.
@@ -54,7 +54,7 @@ namespace PritaVan
             }
         }
 
-        private void UdiTextFlowLayoutPanel_DragDrop(object sender, DragEventArgs e)
+        private void PresetItemLayout_DragDrop(object sender, DragEventArgs e)
         {
             PresetItemPanelField source = (PresetItemPanelField)e.Data.GetData(typeof(PresetItemPanelField));
 
@@ -73,7 +73,7 @@ namespace PritaVan
             Invalidate();
         }
 
-        private void UdiTextFlowLayoutPanel_DragEnter(object sender, DragEventArgs e)
+        private void PresetItemLayout_DragEnter(object sender, DragEventArgs e)
         {
             // Only an item of this list can be dropped here; other programs' data is refused.
             e.Effect = e.Data.GetDataPresent(typeof(PresetItemPanelField)) ? DragDropEffects.Move : DragDropEffects.None;
@@ -89,20 +89,20 @@ namespace PritaVan
             this.AutoScroll = true;
             this.ColumnCount = 1;
             this.Margin = new System.Windows.Forms.Padding(10);
-            this.DragOver += new DragEventHandler(UdiTextFlowLayoutPanel_DragOver);
+            this.DragOver += new DragEventHandler(PresetItemLayout_DragOver);
 
-            this.ControlAdded       +=  new ControlEventHandler(UdiTextFlowLayoutPanel_ControlAdded);
-            this.DragDrop           +=  new DragEventHandler(this.UdiTextFlowLayoutPanel_DragDrop);
-            this.DragEnter          +=  new DragEventHandler(this.UdiTextFlowLayoutPanel_DragEnter);
-            this.ControlRemoved     +=  new ControlEventHandler(UdiTextFlowLayoutPanel_ControlRemoved);
+            this.ControlAdded       +=  new ControlEventHandler(PresetItemLayout_ControlAdded);
+            this.DragDrop           +=  new DragEventHandler(this.PresetItemLayout_DragDrop);
+            this.DragEnter          +=  new DragEventHandler(this.PresetItemLayout_DragEnter);
+            this.ControlRemoved     +=  new ControlEventHandler(PresetItemLayout_ControlRemoved);
             this.ResumeLayout(false);
         }
 
-        private void UdiTextFlowLayoutPanel_ControlAdded(object sender, ControlEventArgs e)
+        private void PresetItemLayout_ControlAdded(object sender, ControlEventArgs e)
         {
             UpdateControlsNumbersAndColors();
         }
-        private void UdiTextFlowLayoutPanel_ControlRemoved(object sender, ControlEventArgs e)
+        private void PresetItemLayout_ControlRemoved(object sender, ControlEventArgs e)
         {
             UpdateControlsNumbersAndColors();
         }
@@ -129,9 +129,9 @@ namespace PritaVan
             // original, which shifts down by one.
             int index = Controls.GetChildIndex(item, false);
 
-            PresetItemPanelField i2 = new PresetItemPanelField(item);
-            Controls.Add(i2);
-            Controls.SetChildIndex(i2, index);
+            PresetItemPanelField copy = new PresetItemPanelField(item);
+            Controls.Add(copy);
+            Controls.SetChildIndex(copy, index);
 
             // SetChildIndex raises no ControlAdded, so numbers must be refreshed here.
             UpdateControlsNumbersAndColors();

@@ -174,7 +174,7 @@ namespace PritaVan
             this.Controls.Add(this.panelTop);
             this.Name = "UC_UpdateUdi";
             this.Size = new System.Drawing.Size(764, 561);
-            this.Load += new System.EventHandler(this.UC_PresetManagment_Load);
+            this.Load += new System.EventHandler(this.UC_UpdateUdi_Load);
             this.panelTop.ResumeLayout(false);
             this.panelTop.PerformLayout();
             this.panelHeader.ResumeLayout(false);

@@ -165,7 +165,7 @@ namespace PritaVan
             _mediator.SetScreen(Screen.ChoosePreset, PresetType.Message, null);
         }
 
-        private void UC_PresetManagment_Load(object sender, EventArgs e)
+        private void UC_UpdateUdi_Load(object sender, EventArgs e)
         {
 
             this.Dock = DockStyle.Fill;
@@ -219,7 +219,7 @@ namespace PritaVan
             
             // The title label sizes itself to the serial number, so the settings button is moved
             // afterwards to sit 5 px to its right.
-            updateRenameButtonLocation();
+            updateSettingsButtonLocation();
         }
 
         private void btnHome_Click(object sender, EventArgs e)
@@ -227,7 +227,7 @@ namespace PritaVan
             _mediator.SetScreen(Screen.Main, PresetType.none, null);
         }
 
-        void updateRenameButtonLocation()
+        void updateSettingsButtonLocation()
         {
             // Only X changes, and the button keeps its designer Y.
             Point loc = new Point(lblTitle.Location.X + lblTitle.Size.Width + 5, btnSettings.Location.Y);
