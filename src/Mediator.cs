@@ -558,7 +558,7 @@ namespace PritaVan
                 // returns before SetScreen, so the edit screen stays.
                 if (renamed)
                 {
-                    FRM_MsgBox msgBox = new FRM_MsgBox(this, "Warning", Common.MSG_OverrideExistingPreset);
+                    FRM_MsgBox msgBox = new FRM_MsgBox(this, Common.MSG_TITLE_Warning, Common.MSG_OverrideExistingPreset);
                     Form modalBG = new FRM_Modal_BG(this, msgBox);
                     DialogResult r = modalBG.ShowDialog();
                     if (r == DialogResult.Cancel)
@@ -711,7 +711,7 @@ namespace PritaVan
 
                 if (!(btSN | wtSN | newbtSN | newwtSN))
                 {
-                    FRM_MsgBox msgBox = new FRM_MsgBox(this, "Warning", Common.MSG_DeviceTypeNotSupported);
+                    FRM_MsgBox msgBox = new FRM_MsgBox(this, Common.MSG_TITLE_Warning, Common.MSG_DeviceTypeNotSupported);
                     msgBox.Cancelable = false;
                     Form modalBG = new FRM_Modal_BG(this, msgBox);
                     DialogResult r = modalBG.ShowDialog();

@@ -245,7 +245,7 @@ namespace PritaVan
             lblConnected.Text = "Disconnected!";
             lblConnected.ForeColor = Colors.C8_DisconnectedText;
 
-            FRM_MsgBox miniForm = new FRM_MsgBox(_mediator, "Warning", Common.MSG_UdiDisconnected);
+            FRM_MsgBox miniForm = new FRM_MsgBox(_mediator, Common.MSG_TITLE_Warning, Common.MSG_UdiDisconnected);
             // The box cannot be cancelled, and only an OK result leaves this screen for the main
             // one.
             miniForm.Cancelable = false;
