@@ -159,11 +159,11 @@ namespace PritaVan
         public string getAllItems()
         {
             StringBuilder str = new StringBuilder();
-            foreach (var i in Controls)
+            foreach (PresetItemPanelField item in Controls)
             {
                 // Each text is padded to the limit but never cut. With a limit of 8, "abc" gives
                 // "abc" plus five spaces. A limit of 0 leaves texts unchanged.
-                str.Append(((PresetItemPanelField)i).Text.PadRight(_stringLengthLimit));
+                str.Append(item.Text.PadRight(_stringLengthLimit));
             }
             return str.ToString();
         }
