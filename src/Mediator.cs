@@ -608,11 +608,11 @@ namespace PritaVan
         }
         public bool PresetNameExistsInDictionary(string presetName)
         {
-            Dictionary<string, UdiPreset> ptd;
+            Dictionary<string, UdiPreset> presetsDic;
             // Any type other than Message, including none, checks the users dictionary.
-            ptd = (_workingPresetType == PresetType.Message) ? _upm.Messages : _upm.Users;
+            presetsDic = (_workingPresetType == PresetType.Message) ? _upm.Messages : _upm.Users;
 
-            return ptd.ContainsKey(presetName);
+            return presetsDic.ContainsKey(presetName);
         }
 
 
